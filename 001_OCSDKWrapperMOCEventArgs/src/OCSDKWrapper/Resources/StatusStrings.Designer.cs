@@ -183,7 +183,7 @@ namespace OCSDKWrapper.Resources {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to In a Conference.
+        ///   Looks up a localized string similar to Out of Office.
         /// </summary>
         internal static string MISTATUS_OUT_OF_OFFICE {
             get {
